@@ -38,6 +38,10 @@ namespace Assignment1
         {
             int[] percentage = new int[32] { 0, 100, 97, 94, 92, 89, 86, 83, 81, 78, 75, 73, 71, 70,
                 68, 67, 65, 64, 63, 61, 60, 59, 58, 57, 56, 55, 55, 54, 53, 52, 51, 50 };
+            if (user.reps < 1 || user.reps >= percentage.Length)
+            {
+                return 0;
+            }
 
             double oneRepMax = user.lift * Math.Pow(percentage[user.reps], -1) * 100.0;
 
