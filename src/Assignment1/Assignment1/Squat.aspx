@@ -1,4 +1,4 @@
-<%@ Page Title="Squat" Language="C#" MasterPageFile="~/Site.Master" AutoEventWireup="true" CodeBehind="Squat.aspx.cs" Inherits="Assignment1.Management.Squat" %>
+<%@ Page Title="Squat" Language="C#" MasterPageFile="~/Site.Master" AutoEventWireup="true" CodeBehind="Squat.aspx.cs" Inherits="Assignment1.Squat" %>
 <asp:Content ContentPlaceHolderID="CPBody" runat="server">
     <h1>Squat</h1>
     <!-- #include file="Views/Shared/LiftForm.cshtml" -->

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Web.UI.WebControls;
 using System.Web.WebPages;
 
-namespace Assignment1.Management
+namespace Assignment1
 {
 
     public class Squat : System.Web.UI.Page
