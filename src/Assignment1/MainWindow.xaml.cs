@@ -68,9 +68,7 @@ namespace Assignment1
                          "|Mp3 Files (*.mp3)|*.mp3" +
                          "|MPEG Video Files (*.mpg;*.mpeg)|*.mpg;*.mpeg";
 
-            bool? result = ofd.ShowDialog();
-
-            if (result == true)
+            if (ofd.ShowDialog() == true)
             {
                 MediaPlayer.Source = new Uri(ofd.FileName);
                 dispatcherTimer.Start();

@@ -30,16 +30,15 @@ namespace Assignment1
         public StrengthCalcUser CreateUserFromForm()
         {
             string gender = Request.Form["Gender"];
-            System.Int32 age = Request.Form["Age"].AsInt();
-            System.Int32 bodyWeight = Request.Form["Bodyweight"].AsInt();
+            int age = Request.Form["Age"].AsInt();
+            int bodyWeight = Request.Form["Bodyweight"].AsInt();
             string BWUnit = Request.Form["BWUnit"];
             string exercise = Request.Form["Exercise"];
-            System.Int32 lift = Request.Form["Lift"].AsInt();
+            int lift = Request.Form["Lift"].AsInt();
             string liftUnit = Request.Form["LiftUnit"];
-            System.Int32 reps = Request.Form["Reps"].AsInt();
+            int reps = Request.Form["Reps"].AsInt();
 
-            StrengthCalcUser user = new StrengthCalcUser(gender, age, bodyWeight, BWUnit, exercise, lift, liftUnit, reps);
-            return user;
+            return new StrengthCalcUser(gender, age, bodyWeight, BWUnit, exercise, lift, liftUnit, reps);
         }
 
         public String FormatStandard(object o, StrengthCalcUser curUser)

@@ -43,9 +43,7 @@ namespace Assignment1
                 return 0;
             }
 
-            double oneRepMax = user.lift * Math.Pow(percentage[user.reps], -1) * 100.0;
-
-            return oneRepMax;
+            return user.lift * Math.Pow(percentage[user.reps], -1) * 100.0;
         }
     }
 

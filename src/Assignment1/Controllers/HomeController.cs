@@ -54,8 +54,7 @@ namespace Assignment1.Controllers
         }
         public bool IsPost()
         {
-            bool isPost = Request.HttpMethod.ToUpper() == "POST";
-            return isPost;
+            return Request.HttpMethod.ToUpper() == "POST";
         }
 
 
